@@ -1,0 +1,7 @@
+using System;
+
+[Serializable]
+public class MstBedDto : CommonJoExtentions {
+	public int					id;
+	public double				rate;
+}

@@ -1,0 +1,8 @@
+using System;
+
+[Serializable]
+public class UserBuildingJo : CommonJoExtentions {
+	public TblUserDto			user;
+	public TblBuildingDto		building;
+	public TblItemDto			item;
+}
