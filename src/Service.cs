@@ -30,11 +30,12 @@ public static class Service {
 	}
 	
 	/// <summary>
-	/// Every REST path is built on the global domain, not the local one.
+	/// Every REST path is built on the global domain, unless the "CF/Global Server" setting is 0,
+	/// which points it at the local one (this machine).
 	/// </summary>
 	public static string Base {
 		get {
-			return GlobalDomain + WebApplicationName + "/rest";
+			return (PlayerPrefs.GetInt(kGlobalServer, 1) == 0 ? LocalDomain : GlobalDomain) + WebApplicationName + "/rest";
 		}
 	}
 	

@@ -1,0 +1,7 @@
+/// <summary>
+/// Products of the Evvibex author.
+/// </summary>
+public enum Evvibex {
+	RewardLoginStamp,
+	RewardLoginLimit,
+}

@@ -1,0 +1,7 @@
+using System;
+
+[Serializable]
+public class MstUnitDto : CommonJoExtentions {
+	public int			id;
+	public int			baseId;
+}

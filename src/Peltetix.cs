@@ -1,0 +1,6 @@
+/// <summary>
+/// Products of the Peltetix author.
+/// </summary>
+public enum Peltetix {
+	RewardLoginStartDash,
+}

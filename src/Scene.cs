@@ -1,0 +1,7 @@
+/// <summary>
+/// Scenes that MainManager loads, by name.
+/// </summary>
+public enum Scene {
+	Title,
+	Quest,
+}
