@@ -132,13 +132,14 @@ public class JobTests : IDisposable {
 	public void LoginRewardsReachTheirProductWithTheGiveFlag() {
 		var replies = new List<RewardLoginJo>();
 		RewardLoginService.LoginStamp(replies.Add, null, true);
+		RewardLoginService.LoginStamp(replies.Add, null, false);
 		RewardLoginService.LoginLimit(replies.Add, null);
 		RewardLoginService.LoginStartDash(replies.Add, null, false);
 		RewardLoginService.LoginStartDash(replies.Add, null, true);
-		Host.Frames(() => replies.Count == 4);
-		var kinds = new[] { RewardLoginProgressDto.RewardLoginType.Stamp, RewardLoginProgressDto.RewardLoginType.Limit, RewardLoginProgressDto.RewardLoginType.StartDash, RewardLoginProgressDto.RewardLoginType.StartDash };
+		Host.Frames(() => replies.Count == 5);
+		var kinds = new[] { RewardLoginProgressDto.RewardLoginType.Stamp, RewardLoginProgressDto.RewardLoginType.Stamp, RewardLoginProgressDto.RewardLoginType.Limit, RewardLoginProgressDto.RewardLoginType.StartDash, RewardLoginProgressDto.RewardLoginType.StartDash };
 		Assert.Equal(kinds.Select(k => (int)k), replies.Select(r => r.progress[0].type));
-		Assert.Equal(new[] { 1, 0, 0, 1 }, replies.Select(r => r.get));
+		Assert.Equal(new[] { 1, 0, 0, 0, 1 }, replies.Select(r => r.get));
 	}
 
 	[Fact]
