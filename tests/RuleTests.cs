@@ -64,11 +64,11 @@ public class RuleTests {
 		Assert.Equal(new[] { 2, 3, 1, 4 }, buildings.Select(b => b.id));
 
 		var lessons = new List<MstLessonDataDto> {
-			new MstLessonDataDto { id = 4, value = 1, type = 1 }, new MstLessonDataDto { id = 3, value = 5, type = 2 },
-			new MstLessonDataDto { id = 2, value = 5, type = 2 }, new MstLessonDataDto { id = 1, value = 5, type = 1 },
+			new MstLessonDataDto { id = 4, value = 1, type = 1 }, new MstLessonDataDto { id = 2, value = 5, type = 2 },
+			new MstLessonDataDto { id = 1, value = 5, type = 2 }, new MstLessonDataDto { id = 3, value = 5, type = 1 },
 		};
 		lessons.Sort(MstLessonDataDto.CompareData);
-		Assert.Equal(new[] { 1, 2, 3, 4 }, lessons.Select(l => l.id));
+		Assert.Equal(new[] { 3, 1, 2, 4 }, lessons.Select(l => l.id));
 
 		var a = new TblBuildingDto { id = 1, buildingId = 7 };
 		Assert.Equal(0, TblBuildingDto.Compare(a, new TblBuildingDto { id = 2, buildingId = 7 }));
