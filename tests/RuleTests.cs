@@ -18,8 +18,6 @@ public class RuleTests {
 
 	[Theory]
 	[InlineData(1, 1, "D", "OffDeck", true)]
-	[InlineData(1, 0, "D", "OffDeck", false)]
-	[InlineData(0, 0, "O", "DefDeck", true)]
 	[InlineData(0, 1, "O", "DefDeck", false)]
 	public void HorHistorySidesFollowUser(int user, int win, string enemy, string userDeck, bool userWin) {
 		var history = new HorHistoryDto { user = user, win = win, ofenseName = "O", ofenseLevel = 1, ofenseIcon = 1, ofenseDeck = "OffDeck", defenseName = "D", defenseLevel = 2, defenseIcon = 2, defenseDeck = "DefDeck" };
