@@ -53,9 +53,10 @@ public static class Program {
 		Console.WriteLine("c. A request with progress");
 		var loading = Resources.Load<GameObject>(Host.Loading);
 		Service.Execute<RewardLoginJo>(ServiceAuthor.Evvibex, Evvibex.RewardLoginLimit, null, null, null, true, r => Reply("LoginLimit", r), Failed);
-		Console.WriteLine("   while it runs: loading overlay shown " + loading.activeSelf);
+		var fade = loading.GetComponent<uTweenAlpha>();
+		Console.WriteLine("   while it runs: loading overlay shown " + loading.activeSelf + ", fading from " + fade.from + " to " + fade.to);
 		Host.Frames(() => replies == 4);
-		Console.WriteLine("   after the reply: loading overlay shown " + loading.activeSelf + ", its fade reached alpha " + loading.GetComponent<uTweenAlpha>().alpha);
+		Console.WriteLine("   after the reply: loading overlay shown " + loading.activeSelf);
 
 		Console.WriteLine("d. Requests while the server is down");
 		var failure = Resources.Load<GameObject>(Host.Failure);

@@ -1,6 +1,7 @@
 using System;
 using System.Net.Http;
 using System.Text;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
 
 /// <summary>
@@ -53,6 +54,8 @@ public class ServiceStack<Result> where Result : CommonJoExtentions {
 		} catch (HttpRequestException) {
 		} catch (JsonException) {
 		}
+		// A reply that came back at once still waits for a later frame, as the engine's would.
+		await Task.Yield();
 
 		if (result == null) {
 			failure();
