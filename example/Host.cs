@@ -49,9 +49,10 @@ public static class Host {
 			Set(icons[i], "info", icons[i].gameObject.AddComponent<Text>());
 		}
 		Set(dialog, "iconPrefab", icons);
-		Set(dialog, "cover", Child(root, "Cover"));
+		var cover = Child(root, "Cover");
+		cover.SetActive(false);
+		Set(dialog, "cover", cover);
 		Set(dialog, "retry", Child(root, "Retry"));
-		root.FindDeep("Cover").SetActive(false);
 		return dialog;
 	}
 
