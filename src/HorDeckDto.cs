@@ -18,7 +18,7 @@ public class HorDeckDto : CommonJoExtentions {
 	public TblUnitDto LoadTblUnitFromId(int _id) {
 		for (int i = 0, j = tblUnitDtoList.Count; i < j; i++) {
 			if (tblUnitDtoList[i].id == _id) {
-				return (tblUnitDtoList[i]);
+				return tblUnitDtoList[i];
 			}
 		}
 		return null;

@@ -18,7 +18,7 @@ public class QuestStatusMonster : MonoBehaviour {
 	public void SetInfo(TblUnitDto _tud, int _damage, int _damageMax) {
 		monsterIcon.SetInfo(_tud);
 		damage.text = _damage.ToString();
-		gauge.fillAmount =  (float)_damage / (float)_damageMax;
+		gauge.fillAmount =  (float)_damage / _damageMax;
 	}
 	// QuestResult은 형식이 다른 데이터여서 따로 처리
 	public void SetInfo(string monsterData, int _damageMax) {
@@ -44,6 +44,6 @@ public class QuestStatusMonster : MonoBehaviour {
 		}
 		monsterIcon.SetInfo(tud);
 		damage.text = damageValue.ToString();
-		gauge.fillAmount =  (float)damageValue / (float)_damageMax;
+		gauge.fillAmount =  (float)damageValue / _damageMax;
 	}
 }

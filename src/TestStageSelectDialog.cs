@@ -70,8 +70,8 @@ public class TestStageSelectDialog : DialogPosition {
 			}
 		} else {
 			// A라 하면 A / B + 1까지 있어야 함. 즉 제일 마지막 먼저 따로 받아 처리해야 함.
-			if (cur > (int)(list.Count / num)) {
-				cur = (int)(list.Count / num);
+			if (cur > list.Count / num) {
+				cur = list.Count / num;
 				return;
 			}
 		}
