@@ -94,7 +94,6 @@ public class AssetLoadCanvas : MonoBehaviour {
 	}
 
 	public static void SetRetryAction(Action action) {
-		_retryAction = null;
 		_retryAction = action;
 	}
 

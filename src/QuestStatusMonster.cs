@@ -27,10 +27,8 @@ public class QuestStatusMonster : MonoBehaviour {
 		int damageValue = 0;
 		int loopcnt = 5;
 		for (int i = 0; i < loopcnt; i++) {
-			string val = info[i];
-			int iData = -1;
 			// A part that does not parse leaves its field at its default, so damage stays 0.
-			if (int.TryParse(val, out iData)) {
+			if (int.TryParse(info[i], out int iData)) {
 				switch (i) {
 				// The first part is a base id, not a unit id. It is turned into the master id, and
 				// unitId stays unset if no master unit matches.
