@@ -21,13 +21,13 @@ public class ItemAddData : CommonJoExtentions {
 		if (string.IsNullOrEmpty(item)) {
 			return;
 		}
-		var davals = item.Split(new string[] { "_" }, StringSplitOptions.None);
-		if (davals == null || davals.Length < 3) {
+		var values = item.Split(new string[] { "_" }, StringSplitOptions.None);
+		if (values == null || values.Length < 3) {
 			return;
 		}
-		int.TryParse(davals[0], out this.type);
-		int.TryParse(davals[1], out this.id);
-		int.TryParse(davals[2], out this.volume);
+		int.TryParse(values[0], out this.type);
+		int.TryParse(values[1], out this.id);
+		int.TryParse(values[2], out this.volume);
 		// A parsed string never carries a previous id.
 		this.beforeChangeId = 0;
 	}
