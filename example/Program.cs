@@ -22,7 +22,7 @@ public static class Program {
 		server.Start();
 		Console.WriteLine("Game server stand-in at " + Service.Main);
 
-		Console.WriteLine("a. Download overlay");
+		Console.WriteLine("Download overlay");
 		var assetLoad = Resources.Load<GameObject>(Host.AssetLoad);
 		Action<string> overlay = label => Console.WriteLine("   " + label + ": progress " + Host.Text(assetLoad, "LoadDialog/Object/Progress")
 			+ ", slider " + assetLoad.GetComponentsInChildren<Slider>(true)[0].value
@@ -44,13 +44,13 @@ public static class Program {
 		assetLoad.GetComponent<AssetLoadCanvas>().Reboot();
 		Console.WriteLine("   Reboot: overlay shown " + assetLoad.activeSelf + ", scene " + SceneManager.loadedScene + ", open " + CityDataManager.open);
 
-		Console.WriteLine("b. Login rewards");
+		Console.WriteLine("Login rewards");
 		RewardLoginService.LoginStamp(r => Reply("LoginStamp(give)", r), Failed, true);
 		RewardLoginService.LoginLimit(r => Reply("LoginLimit", r), Failed);
 		RewardLoginService.LoginStartDash(r => Reply("LoginStartDash(no give)", r), Failed, false);
 		Host.Frames(() => replies == 3);
 
-		Console.WriteLine("c. A request with progress");
+		Console.WriteLine("A request with progress");
 		var loading = Resources.Load<GameObject>(Host.Loading);
 		Service.Execute<RewardLoginJo>(ServiceAuthor.Evvibex, Evvibex.RewardLoginLimit, null, null, null, true, r => Reply("LoginLimit", r), Failed);
 		var fade = loading.GetComponent<uTweenAlpha>();
@@ -58,7 +58,7 @@ public static class Program {
 		Host.Frames(() => replies == 4);
 		Console.WriteLine("   after the reply: loading overlay shown " + loading.activeSelf);
 
-		Console.WriteLine("d. Requests while the server is down");
+		Console.WriteLine("Requests while the server is down");
 		var failure = Resources.Load<GameObject>(Host.Failure);
 		server.Stop();
 		RewardLoginService.LoginStamp(r => Reply("LoginStamp(give)", r), Failed, true);
@@ -80,7 +80,7 @@ public static class Program {
 		Host.Frames(() => replies == 7);
 		server.Stop();
 
-		Console.WriteLine("e. Stage select");
+		Console.WriteLine("Stage select");
 		var dialog = Host.StageSelect();
 		Action<string> page = label => Console.WriteLine("   " + label + ": " + string.Join(" | ", dialog.gameObject.GetComponentsInChildren<TestStageSelectIcon>(false)
 			.Select(icon => icon.gameObject.GetComponent<Text>().text.Replace("\n", " "))));
@@ -97,7 +97,7 @@ public static class Program {
 		dialog.gameObject.SetActive(true);
 		Console.WriteLine("   shown again after the Quest scene: retry shown " + dialog.gameObject.FindDeep("Retry").activeSelf);
 
-		Console.WriteLine("f. Quest panel");
+		Console.WriteLine("Quest panel");
 		var panel = Host.QuestPanel();
 		panel.SetInfo(new TblUnitDto { unitId = 1001, level = 12 }, 300, 1200);
 		Panel(panel);
